@@ -37,7 +37,7 @@ public class Controller : MonoBehaviour {
 
 
 				// Up takes priority. Right, Left, Escape and Down only count when Up is not held.
-				if (Input.GetKey (KeyCode.UpArrow)) {
+				if (Input.GetKey (KeyCode.UpArrow) || ForwardClick.frd_btn) {
 		
 						MiniAnimator.SetBool ("Right", false);
 						MiniAnimator.SetBool ("Left", false);

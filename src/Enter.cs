@@ -18,7 +18,7 @@ public class Enter : MonoBehaviour {
 		CanvasObj.gameObject.SetActive(true);
 		sound.IsVisible = false;
 		soundon.IsVisible = false;
-		soundon.IsVisible = false;
+		soundoff.IsVisible = false;
 		more.IsVisible = false;
 		
 	}

@@ -17,7 +17,7 @@ public class TapCage : MonoBehaviour {
 
 
 
-	void onMouseDown()
+	void OnMouseDown()
 	{
 		 
 		if (Input.GetMouseButton (0)) {

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using Heyzap;
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts with the zoo loaded (not yet started), the scripts' static flags, the input
+/// and the ads' readiness cleared, and Day 0; it then runs the example's command lines.
+/// </summary>
+public abstract class Play
+{
+	protected Play()
+	{
+		Tapcage2.cam1 = Tapcage2.cam2 = Tapcage2.cam3 = Tapcage2.cam4 = Tapcage2.cam5 = Tapcage2.cam6 = Tapcage2.cam7 = Tapcage2.cam8 = false;
+		MapVisible.map_cam = ForwardClick.frd_btn = false;
+		Advertisement.ready = HZVideoAd.available = HZInterstitialAd.available = false;
+		Input.keys.Clear();
+		Input.axes.Clear();
+		Input.mouse = false;
+		Time.timeScale = 1;
+		PlayerPrefs.SetInt("Day", 0);
+		Program.Load(1);
+	}
+
+	/// <summary>Runs the command lines and returns what they printed.</summary>
+	protected static string Do(params string[] lines)
+	{
+		var console = Console.Out;
+		var output = new StringWriter();
+		Console.SetOut(output);
+		try { foreach (var line in lines) Program.Run(line); }
+		finally { Console.SetOut(console); }
+		return output.ToString();
+	}
+
+	protected static GameObject O(string name) => GameObject.Find(name);
+	protected static bool On(string camera) => O(camera).camera.enabled;
+	protected static bool Shown(string control) => O(control).GetComponent<dfControl>().IsVisible;
+	protected static object Anim(string name) => O("mimi").GetComponent<Animator>().values[name];
+}
