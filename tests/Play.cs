@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Heyzap;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -21,6 +22,7 @@ public abstract class Play
 		Input.axes.Clear();
 		Input.mouse = false;
 		Time.timeScale = 1;
+		Screen.width = 800;
 		PlayerPrefs.SetInt("Day", 0);
 		Program.Load(1);
 	}
@@ -37,7 +39,10 @@ public abstract class Play
 	}
 
 	protected static GameObject O(string name) => GameObject.Find(name);
-	protected static bool On(string camera) => O(camera).camera.enabled;
+	/// <summary>The names of the cameras that are on, in scene order.</summary>
+	protected static string Cams() => string.Join(" ", Engine.scene.Where(g => g.camera?.enabled == true).Select(g => g.name));
+	/// <summary>The numbers of the Tapcage2 flags that are set.</summary>
+	protected static string Flags() => string.Concat(Enumerable.Range(1, 8).Where(i => (bool)typeof(Tapcage2).GetField("cam" + i).GetValue(null)));
 	protected static bool Shown(string control) => O(control).GetComponent<dfControl>().IsVisible;
 	protected static object Anim(string name) => O("mimi").GetComponent<Animator>().values[name];
 }
