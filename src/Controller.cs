@@ -36,6 +36,7 @@ public class Controller : MonoBehaviour {
 
 
 
+				MiniAnimator.SetBool ("Run", false);
 				// Up takes priority. Right, Left, Escape and Down only count when Up is not held.
 				if (Input.GetKey (KeyCode.UpArrow) || ForwardClick.frd_btn) {
 		

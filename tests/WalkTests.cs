@@ -5,11 +5,13 @@ using Xunit;
 public class WalkTests : Play
 {
 	[Fact]
-	public void ArrowsWalkTurnAndRun()
+	public void ArrowsWalkTurnAndRunWhileShiftIsHeld()
 	{
 		Do("key UpArrow", "key LeftShift");
 		Assert.Equal(true, Anim("Walk"));
 		Assert.Equal(true, Anim("Run"));
+		Do("release LeftShift");
+		Assert.Equal(false, Anim("Run"));
 		Do("release UpArrow", "key RightArrow");
 		Assert.Equal(true, Anim("Right"));
 		Assert.Equal(1f, O("mimi").GetComponent<Controller>().movement);
