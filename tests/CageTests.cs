@@ -7,7 +7,7 @@ public class CageTests : Play
 	[Fact]
 	public void MimiAtACageFlagsItShowsTheIconAndPlaysItsSound()
 	{
-		var audio = O("Cage3").GetComponent<AudioSource>();
+		var audio = Find("Cage3").GetComponent<AudioSource>();
 		Do("enter Cage3 mimi");
 		Assert.True(Shown("CageIcon") && audio.isPlaying);
 		Assert.Equal("3", Flags());
@@ -48,8 +48,8 @@ public class CageTests : Play
 	public void PressOnEnableCameraShowsTheFlaggedCagesView()
 	{
 		Do("enter Cage3 mimi", "mouse 740 50");
-		Assert.False(O("EnableCamera").GetComponent<GUITexture>().enabled);
-		Assert.True(O("Exit").GetComponent<GUITexture>().enabled);
+		Assert.False(Find("EnableCamera").GetComponent<GUITexture>().enabled);
+		Assert.True(Find("Exit").GetComponent<GUITexture>().enabled);
 		Assert.Equal("Main Camera cage3_Cam", Cams());
 	}
 
@@ -66,13 +66,13 @@ public class CageTests : Play
 	public void ExitLeavesTheCageViewAndBringsBackTheGame()
 	{
 		Do("enter Cage4 mimi", "enter MapArea mimi", "touch Began 740 50");
-		O("map_cam").camera.enabled = true;
-		O("mimi").SetActive(false);
-		O("mimiIns").SetActive(false);
-		O("EnableCamera").GetComponent<dfButton>().IsVisible = false;
-		O("Pause").GetComponent<dfButton>().IsVisible = false;
+		Find("map_cam").camera.enabled = true;
+		Find("mimi").SetActive(false);
+		Find("mimiIns").SetActive(false);
+		Find("EnableCamera").GetComponent<dfButton>().IsVisible = false;
+		Find("Pause").GetComponent<dfButton>().IsVisible = false;
 		Do("click Exit");
-		Assert.True(Shown("EnableCamera") && Shown("Pause") && O("mimi").activeSelf && O("mimiIns").activeSelf);
+		Assert.True(Shown("EnableCamera") && Shown("Pause") && Find("mimi").activeSelf && Find("mimiIns").activeSelf);
 		Assert.False(Shown("Exit"));
 		Assert.Equal("Main Camera", Cams());
 	}
@@ -120,9 +120,9 @@ public class CageTests : Play
 	[Fact]
 	public void GatesOpenOnTheFirstEntryOnly()
 	{
-		var gate1 = O("Gate1").GetComponent<Animation>();
+		var gate1 = Find("Gate1").GetComponent<Animation>();
 		Do("enter GateTrigger Lights");
-		Assert.True(gate1.isPlaying && O("Gate2").GetComponent<Animation>().isPlaying);
+		Assert.True(gate1.isPlaying && Find("Gate2").GetComponent<Animation>().isPlaying);
 		gate1.isPlaying = false;
 		Do("enter GateTrigger mimi");
 		Assert.False(gate1.isPlaying);

@@ -9,13 +9,13 @@ public class LoadingTests : Play
 	public void BarFillsShowsOneInterstitialThenLoadsTheZoo()
 	{
 		Program.Load("Scene2");
-		var image = O("LoadingBar").GetComponent<Image>();
+		var image = Find("LoadingBar").GetComponent<Image>();
 		Assert.DoesNotContain("ad:", Do("wait 5"));
 		Assert.Equal(0.45f, image.fillAmount, 3);
 		var output = Do("wait 7");
 		Assert.Equal(1, output.Split("ad: AdsManager interstitial").Length - 1);
 		Assert.True(output.IndexOf("ad:") < output.IndexOf("LoadLevel 1"));
-		Assert.NotNull(O("GameController"));
+		Assert.NotNull(Find("GameController"));
 	}
 
 	[Fact]
@@ -24,6 +24,6 @@ public class LoadingTests : Play
 		Program.Load(0);
 		Assert.DoesNotContain("LoadLevel", Do("wait 8.9"));
 		Assert.Contains("LoadLevelAsync Scene2", Do("wait 0.2"));
-		Assert.NotNull(O("LoadingBar"));
+		Assert.NotNull(Find("LoadingBar"));
 	}
 }

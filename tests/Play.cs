@@ -38,11 +38,11 @@ public abstract class Play
 		return output.ToString();
 	}
 
-	protected static GameObject O(string name) => GameObject.Find(name);
+	protected static GameObject Find(string name) => GameObject.Find(name);
 	/// <summary>The names of the cameras that are on, in scene order.</summary>
 	protected static string Cams() => string.Join(" ", Engine.scene.Where(g => g.camera?.enabled == true).Select(g => g.name));
 	/// <summary>The numbers of the Tapcage2 flags that are set.</summary>
 	protected static string Flags() => string.Concat(Enumerable.Range(1, 8).Where(i => (bool)typeof(Tapcage2).GetField("cam" + i).GetValue(null)));
-	protected static bool Shown(string control) => O(control).GetComponent<dfControl>().IsVisible;
-	protected static object Anim(string name) => O("mimi").GetComponent<Animator>().values[name];
+	protected static bool Shown(string control) => Find(control).GetComponent<dfControl>().IsVisible;
+	protected static object Anim(string name) => Find("mimi").GetComponent<Animator>().values[name];
 }

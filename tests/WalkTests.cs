@@ -14,7 +14,7 @@ public class WalkTests : Play
 		Assert.Equal(false, Anim("Run"));
 		Do("release UpArrow", "key RightArrow");
 		Assert.Equal(true, Anim("Right"));
-		Assert.Equal(1f, O("mimi").GetComponent<Controller>().movement);
+		Assert.Equal(1f, Find("mimi").GetComponent<Controller>().movement);
 		Do("release RightArrow");
 		Assert.Equal(false, Anim("Walk"));
 	}
@@ -22,7 +22,7 @@ public class WalkTests : Play
 	[Fact]
 	public void UpComesFirstBothArrowsCancelTheTurnAndEscapeAndDownStop()
 	{
-		var controller = O("mimi").GetComponent<Controller>();
+		var controller = Find("mimi").GetComponent<Controller>();
 		Do("key UpArrow", "key LeftArrow", "key RightArrow");
 		Assert.Equal(true, Anim("Left"));
 		Assert.Equal(0f, controller.movement);

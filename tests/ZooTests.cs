@@ -13,12 +13,12 @@ public class ZooTests : Play
 	{
 		Do("pref Day " + day, "wait 0.1");
 		Assert.Equal(sky, RenderSettings.skybox.name);
-		Assert.Equal(lights, O("Lights").activeSelf);
-		Assert.Equal(intensity, O("DirLight").GetComponent<Light>().intensity);
+		Assert.Equal(lights, Find("Lights").activeSelf);
+		Assert.Equal(intensity, Find("DirLight").GetComponent<Light>().intensity);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal("Main Camera", Cams());
-		Assert.False(O("Exit").GetComponent<GUITexture>().enabled);
-		Assert.False(O("Pause").GetComponent<dfButton>().IsEnabled);
+		Assert.False(Find("Exit").GetComponent<GUITexture>().enabled);
+		Assert.False(Find("Pause").GetComponent<dfButton>().IsEnabled);
 	}
 
 	[Fact]
@@ -34,7 +34,7 @@ public class ZooTests : Play
 	{
 		Do("wait 0.1", "click Enter");
 		Assert.Equal(1, Time.timeScale);
-		Assert.True(O("Canvas").activeSelf);
+		Assert.True(Find("Canvas").activeSelf);
 		Assert.DoesNotContain(new[] { "Enter", "Sound", "SoundOn", "SoundOff", "More" }, Shown);
 	}
 
@@ -80,11 +80,11 @@ public class ZooTests : Play
 	public void MainMenuLoadsTheSplashAndResumesNothing()
 	{
 		Do("wait 0.1", "click Enter", "click Pause");
-		var pause = O("Pause").GetComponent<dfButton>();
+		var pause = Find("Pause").GetComponent<dfButton>();
 		Assert.Contains("LoadLevel 0", Do("click MainMenu"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(pause.IsVisible);
-		Assert.NotNull(O("Splash"));
+		Assert.NotNull(Find("Splash"));
 	}
 
 	[Fact]
@@ -122,9 +122,9 @@ public class ZooTests : Play
 	public void RainButtonTogglesTheRain()
 	{
 		Do("click RainButton");
-		Assert.False(O("Rain").activeSelf);
+		Assert.False(Find("Rain").activeSelf);
 		Do("click RainButton");
-		Assert.True(O("Rain").activeSelf);
+		Assert.True(Find("Rain").activeSelf);
 	}
 
 	[Fact]
@@ -145,13 +145,13 @@ public class ZooTests : Play
 	{
 		Screen.width = 600;
 		Do("wait 0.1");
-		Assert.Equal(30, O("Title").GetComponent<GUIText>().fontSize);
+		Assert.Equal(30, Find("Title").GetComponent<GUIText>().fontSize);
 	}
 
 	[Fact]
 	public void DetailsAreTypedOneCharacterEveryFifthOfASecond()
 	{
 		Do("wait 0.1", "click Enter", "click Details", "wait 0.4");
-		Assert.Equal("ghh", O("Details").GetComponent<dfLabel>().Text);
+		Assert.Equal("ghh", Find("Details").GetComponent<dfLabel>().Text);
 	}
 }
