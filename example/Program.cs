@@ -31,35 +31,35 @@ public static class Program
 	/// <summary>Runs one command line; all but show and pref then play one frame.</summary>
 	public static void Run(string line)
 	{
-		var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		if (w.Length == 0) return;
+		var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return;
 		try
 		{
-			switch (w[0])
+			switch (words[0])
 			{
-				case "wait": for (int i = (int)Math.Round(float.Parse(w[1]) * 10); i > 0; i--) Frame(); return;
-				case "key": Input.keys.Add(Enum.Parse<KeyCode>(w[1])); break;
-				case "release": Input.keys.Remove(Enum.Parse<KeyCode>(w[1])); break;
-				case "axis": Input.axes[w[1]] = float.Parse(w[2]); break;
-				case "touch": Input.touches = new[] { new Touch { phase = Enum.Parse<TouchPhase>(w[1]), position = new Vector2(float.Parse(w[2]), float.Parse(w[3])) } }; break;
+				case "wait": for (int i = (int)Math.Round(float.Parse(words[1]) * 10); i > 0; i--) Frame(); return;
+				case "key": Input.keys.Add(Enum.Parse<KeyCode>(words[1])); break;
+				case "release": Input.keys.Remove(Enum.Parse<KeyCode>(words[1])); break;
+				case "axis": Input.axes[words[1]] = float.Parse(words[2]); break;
+				case "touch": Input.touches = new[] { new Touch { phase = Enum.Parse<TouchPhase>(words[1]), position = new Vector2(float.Parse(words[2]), float.Parse(words[3])) } }; break;
 				case "mouse":
-					if (w[1] != "up") Input.mousePosition = new Vector3(float.Parse(w[1]), float.Parse(w[2]), 0);
-					Input.mouseDown = w[1] != "up" && !Input.mouse;
-					Input.mouse = w[1] != "up";
+					if (words[1] != "up") Input.mousePosition = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0);
+					Input.mouseDown = words[1] != "up" && !Input.mouse;
+					Input.mouse = words[1] != "up";
 					break;
 				case "click":
-					var g = Find(w[1]);
+					var g = Find(words[1]);
 					var e = new dfMouseEventArgs();
 					g.SendMessage("OnMouseUp", g.GetComponent<dfControl>(), e);
 					g.SendMessage("OnClick", g.GetComponent<dfControl>(), e);
 					break;
-				case "enter": Find(w[1]).SendMessage("OnTriggerEnter", Collider(Find(w[2]))); break;
-				case "leave": Find(w[1]).SendMessage("OnTriggerExit", Collider(Find(w[2]))); break;
-				case "hit": Find(w[1]).SendMessage("OnCollisionEnter", new Collision { gameObject = Find(w[2]) }); break;
-				case "part": Find(w[1]).SendMessage("OnCollisionExit", new Collision { gameObject = Find(w[2]) }); break;
-				case "pref": PlayerPrefs.SetInt(w[1], int.Parse(w[2])); return;
+				case "enter": Find(words[1]).SendMessage("OnTriggerEnter", Collider(Find(words[2]))); break;
+				case "leave": Find(words[1]).SendMessage("OnTriggerExit", Collider(Find(words[2]))); break;
+				case "hit": Find(words[1]).SendMessage("OnCollisionEnter", new Collision { gameObject = Find(words[2]) }); break;
+				case "part": Find(words[1]).SendMessage("OnCollisionExit", new Collision { gameObject = Find(words[2]) }); break;
+				case "pref": PlayerPrefs.SetInt(words[1], int.Parse(words[2])); return;
 				case "show": Show(); return;
-				default: Console.WriteLine("unknown command: " + w[0]); return;
+				default: Console.WriteLine("unknown command: " + words[0]); return;
 			}
 		}
 		catch (Exception x) when (x is FormatException || x is ArgumentException || x is IndexOutOfRangeException || x is KeyNotFoundException)
