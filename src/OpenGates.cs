@@ -7,7 +7,7 @@ public class OpenGates : MonoBehaviour {
 	public GameObject gate2;
 	public Animator anim_gat1;
 	public Animator anim_gat2;
-	bool check;
+	bool opened;
 
 	void Start () {
 	
@@ -22,13 +22,13 @@ public class OpenGates : MonoBehaviour {
 	void OnTriggerEnter(Collider coll)
 	{
 		
-		// check lets the gates play only on the first trigger entry, by any collider.
-		if (!check) {
+		// opened lets the gates play only on the first trigger entry, by any collider.
+		if (!opened) {
 						gate1.animation.Play ();
 		
 						gate2.animation.Play ();
 
-						check=true;
+						opened=true;
 				}
 		
 		
