@@ -94,7 +94,7 @@ public static class Program
 
 	static string State(Component c) => c switch
 	{
-		Camera k => "camera " + (k.enabled ? "on" : "off"),
+		Camera camera => "camera " + (camera.enabled ? "on" : "off"),
 		GUITexture t => "texture " + (t.enabled ? "shown" : "hidden"),
 		dfControl d => (d.IsVisible ? "visible" : "hidden") + (d is dfButton { IsEnabled: false } ? " disabled" : "")
 			+ (d is dfLabel l ? " \"" + l.Text.Replace("\n", "\\n") + "\"" : ""),
@@ -104,7 +104,7 @@ public static class Program
 		Light l => "intensity " + l.intensity,
 		Image i => "fill " + i.fillAmount,
 		GUIText t => "font " + t.fontSize,
-		Collider k when k.rect.width > 0 => $"rect {k.rect.x} {k.rect.y} {k.rect.width} {k.rect.height}",
+		Collider collider when collider.rect.width > 0 => $"rect {collider.rect.x} {collider.rect.y} {collider.rect.width} {collider.rect.height}",
 		_ => ""
 	};
 
